@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using Xunit;
+
+namespace ivf_tl_CustomControls.Tests
+{
+    /// <summary>
+    /// Reads the built library through MetadataLoadContext, against the net48 reference
+    /// assemblies, together with src/Themes/Generic.xaml; no WPF code runs.
+    /// </summary>
+    public class ThemeTests
+    {
+        private static readonly XNamespace Presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
+
+        private static readonly Assembly Library = LoadLibrary();
+
+        private static readonly XElement Theme = XDocument.Load(Setting("Theme")).Root;
+
+        private static string Setting(string key)
+        {
+            return typeof(ThemeTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == key).Value;
+        }
+
+        private static Assembly LoadLibrary()
+        {
+            string references = Setting("ReferenceAssemblies");
+            IEnumerable<string> paths = Directory.GetFiles(references, "*.dll")
+                .Concat(Directory.GetFiles(Path.Combine(references, "Facades"), "*.dll"))
+                .Append(Setting("Library"));
+            var context = new MetadataLoadContext(new PathAssemblyResolver(paths), "mscorlib");
+            return context.LoadFromAssemblyPath(Setting("Library"));
+        }
+
+        private static XElement StyleFor(string typeName)
+        {
+            return Theme.Elements(Presentation + "Style")
+                .SingleOrDefault(s => (string)s.Attribute("TargetType") == "{x:Type local:" + typeName + "}");
+        }
+
+        [Fact]
+        public void ThemeInfoPointsWpfAtTheCompiledGenericDictionary()
+        {
+            CustomAttributeData themeInfo = Library.GetCustomAttributesData()
+                .Single(a => a.AttributeType.FullName == "System.Windows.ThemeInfoAttribute");
+            CustomAttributeTypedArgument generic = themeInfo.ConstructorArguments[1];
+            FieldInfo location = generic.ArgumentType.GetFields()
+                .Single(f => f.IsLiteral && f.GetRawConstantValue().Equals(generic.Value));
+            Assert.Equal("SourceAssembly", location.Name);
+
+            var keys = new List<string>();
+            using (Stream stream = Library.GetManifestResourceStream("ivf_tl_CustomControls.g.resources"))
+            using (var reader = new ResourceReader(stream))
+            {
+                var entries = reader.GetEnumerator();
+                while (entries.MoveNext())
+                {
+                    keys.Add((string)entries.Key);
+                }
+            }
+            Assert.Contains("themes/generic.baml", keys);
+        }
+
+        [Theory]
+        [InlineData("CustomControl1")]
+        public void StyleTemplatesTheControlAndUsesEveryOwnProperty(string typeName)
+        {
+            Type type = Library.GetType("ivf_tl_CustomControls." + typeName, true);
+            XElement style = StyleFor(typeName);
+            Assert.NotNull(style);
+            Assert.NotEmpty(style.Descendants(Presentation + "ControlTemplate"));
+
+            string text = style.ToString();
+            IEnumerable<string> unused = type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                .Where(f => f.FieldType.FullName == "System.Windows.DependencyProperty")
+                .Select(f => f.Name.Substring(0, f.Name.Length - "Property".Length))
+                .Where(name => !Regex.IsMatch(text, @"\b" + name + @"\b"));
+            Assert.Empty(unused);
+        }
+    }
+}
