@@ -68,6 +68,11 @@ namespace ivf_tl_CustomControls.Tests
 
         [Theory]
         [InlineData("CustomControl1")]
+        [InlineData("ButtonCornerRadius")]
+        [InlineData("ButtonImage")]
+        [InlineData("ButtonLeftImage")]
+        [InlineData("ButtonTopImage")]
+        [InlineData("ButtomSmallImage")]
         public void StyleTemplatesTheControlAndUsesEveryOwnProperty(string typeName)
         {
             Type type = Library.GetType("ivf_tl_CustomControls." + typeName, true);
@@ -81,6 +86,20 @@ namespace ivf_tl_CustomControls.Tests
                 .Select(f => f.Name.Substring(0, f.Name.Length - "Property".Length))
                 .Where(name => !Regex.IsMatch(text, @"\b" + name + @"\b"));
             Assert.Empty(unused);
+        }
+
+        [Fact]
+        public void StateTriggersComeInTheOrderHoverPressedDisabledSoTheLaterStateWins()
+        {
+            var order = new List<string> { "IsMouseOver", "IsPressed", "IsEnabled" };
+            foreach (XElement triggers in Theme.Descendants(Presentation + "ControlTemplate.Triggers"))
+            {
+                List<int> states = triggers.Elements(Presentation + "Trigger")
+                    .Select(t => order.IndexOf((string)t.Attribute("Property")))
+                    .Where(i => i >= 0)
+                    .ToList();
+                Assert.Equal(states.OrderBy(i => i), states);
+            }
         }
     }
 }
