@@ -18,6 +18,8 @@ namespace ivf_tl_CustomControls.Tests
     {
         private static readonly XNamespace Presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
 
+        private static readonly XNamespace Xaml = "http://schemas.microsoft.com/winfx/2006/xaml";
+
         private static readonly Assembly Library = LoadLibrary();
 
         private static readonly XElement Theme = XDocument.Load(Setting("Theme")).Root;
@@ -73,7 +75,12 @@ namespace ivf_tl_CustomControls.Tests
         [InlineData("ButtonLeftImage")]
         [InlineData("ButtonTopImage")]
         [InlineData("ButtomSmallImage")]
-        public void StyleTemplatesTheControlAndUsesEveryOwnProperty(string typeName)
+        [InlineData("ComBoxCustom", "SelectedItemIsNullConvert")]
+        [InlineData("TextBoxCustom")]
+        [InlineData("RadioButtonNoFrame")]
+        [InlineData("ToggleButtonCustom")]
+        [InlineData("SliderText")]
+        public void StyleTemplatesTheControlAndUsesEveryOwnProperty(string typeName, params string[] converters)
         {
             Type type = Library.GetType("ivf_tl_CustomControls." + typeName, true);
             XElement style = StyleFor(typeName);
@@ -86,6 +93,25 @@ namespace ivf_tl_CustomControls.Tests
                 .Select(f => f.Name.Substring(0, f.Name.Length - "Property".Length))
                 .Where(name => !Regex.IsMatch(text, @"\b" + name + @"\b"));
             Assert.Empty(unused);
+
+            foreach (string converter in converters)
+            {
+                XElement resource = Theme.Elements().Single(e => (string)e.Attribute(Xaml + "Key") == converter);
+                Assert.True(resource.IsBefore(style));
+                Type converterType = Library.GetType("ivf_tl_CustomControls." + resource.Name.LocalName, true);
+                Assert.Contains(converterType.GetInterfaces(), i => i.FullName == "System.Windows.Data.IValueConverter");
+                Assert.Contains("Converter={StaticResource " + converter + "}", text);
+            }
+        }
+
+        [Theory]
+        [InlineData("ComBoxCustom", "PART_Popup", "Popup")]
+        [InlineData("TextBoxCustom", "PART_ContentHost", "ScrollViewer")]
+        [InlineData("SliderText", "PART_Track", "Track")]
+        public void TemplateNamesThePartTheBaseControlNeeds(string typeName, string part, string elementName)
+        {
+            XElement named = StyleFor(typeName).Descendants().Single(e => (string)e.Attribute(Xaml + "Name") == part);
+            Assert.Equal(elementName, named.Name.LocalName);
         }
 
         [Fact]
